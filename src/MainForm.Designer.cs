@@ -97,7 +97,7 @@ namespace AutoClass
             // 
             // lbMin
             // 
-            this.lbMin.Image = global::AutoClass.Properties.Resources.Min1;
+            this.lbMin.Image = ResourceImage.Min1;
             this.lbMin.Location = new System.Drawing.Point(722, 0);
             this.lbMin.Name = "lbMin";
             this.lbMin.Size = new System.Drawing.Size(50, 25);
@@ -108,7 +108,7 @@ namespace AutoClass
             // 
             // lbClose
             // 
-            this.lbClose.Image = global::AutoClass.Properties.Resources.Exit1;
+            this.lbClose.Image = ResourceImage.Exit1;
             this.lbClose.Location = new System.Drawing.Point(772, 0);
             this.lbClose.Name = "lbClose";
             this.lbClose.Size = new System.Drawing.Size(27, 25);
@@ -119,7 +119,7 @@ namespace AutoClass
             // 
             // pStep1
             // 
-            this.pStep1.BackgroundImage = global::AutoClass.Properties.Resources.SmallBack;
+            this.pStep1.BackgroundImage = ResourceImage.SmallBack;
             this.pStep1.Controls.Add(this.lbStep1Next);
             this.pStep1.Controls.Add(this.btnAdd);
             this.pStep1.Controls.Add(this.lvSet);
@@ -261,7 +261,7 @@ namespace AutoClass
             // 
             // pStep2
             // 
-            this.pStep2.BackgroundImage = global::AutoClass.Properties.Resources.SmallBack;
+            this.pStep2.BackgroundImage = ResourceImage.SmallBack;
             this.pStep2.Controls.Add(this.lbStep2Next);
             this.pStep2.Controls.Add(this.lbStep2Previous);
             this.pStep2.Controls.Add(this.lbViewInfo);
@@ -422,7 +422,7 @@ namespace AutoClass
             // 
             // pStep3
             // 
-            this.pStep3.BackgroundImage = global::AutoClass.Properties.Resources.SmallBack;
+            this.pStep3.BackgroundImage = ResourceImage.SmallBack;
             this.pStep3.Controls.Add(this.lbResult);
             this.pStep3.Controls.Add(this.lbStep3Previous);
             this.pStep3.Controls.Add(this.lbStep3Next);
@@ -553,7 +553,7 @@ namespace AutoClass
             // 
             // pStep4
             // 
-            this.pStep4.BackgroundImage = global::AutoClass.Properties.Resources.SmallBack;
+            this.pStep4.BackgroundImage = ResourceImage.SmallBack;
             this.pStep4.Controls.Add(this.pbStuNo);
             this.pStep4.Controls.Add(this.lbStuNo);
             this.pStep4.Controls.Add(this.lbStep4Image);
