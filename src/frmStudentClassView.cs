@@ -1,21 +1,13 @@
-using System;
-using System.Windows.Forms;
-using AutoClassLibrary;
-
 namespace AutoClass
 {
-    public partial class frmStudentClassView : Form
+    /// <summary>
+    /// 分班名单：按班级、学号列出分班结果
+    /// </summary>
+    public class frmStudentClassView : frmStudentView
     {
-        DAL dal = new DAL();
-
         public frmStudentClassView()
+            : base(true, "分班名单")
         {
-            InitializeComponent();
-        }
-
-        private void frmStudentClassView_Load(object sender, EventArgs e)
-        {
-            dgvStudent.DataSource = dal.GetStudentInfo(true);
         }
     }
 }

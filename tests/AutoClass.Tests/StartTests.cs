@@ -14,6 +14,7 @@ namespace AutoClass.Tests
 
             MainForm main = OpenMain();
 
+            Assert.EndsWith("MyFlash.swf", Get<AxShockwaveFlashObjects.AxShockwaveFlash>(main, "axShockwaveFlash").Movie);
             Assert.True(Get<Panel>(main, "pStep1").Visible);
             Assert.False(Get<Panel>(main, "pStep2").Visible);
             Assert.Equal(new System.Drawing.Size(800, 600), main.ClientSize);

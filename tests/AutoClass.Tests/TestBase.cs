@@ -70,12 +70,12 @@ namespace AutoClass.Tests
             return students;
         }
 
-        /// <summary>Creates the main window and shows it, so that its Load runs.</summary>
+        /// <summary>Creates the main window and shows it, so that its Load runs; the Load shows no message.</summary>
         protected MainForm OpenMain()
         {
             MainForm main = new MainForm();
             forms.Add(main);
-            main.Show();
+            Assert.Empty(Modal(main.Show));
             return main;
         }
 
