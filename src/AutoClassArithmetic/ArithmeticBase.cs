@@ -57,7 +57,7 @@ namespace AutoClassArithmetic
         protected abstract Dictionary<StudentModel, int> Divide(List<StudentModel> boys, List<StudentModel> girls);
 
         //蛇形分配到 1..n 班：第 index 个（0 起）依次落在 1..n, n..1, 1..n ...
-        protected static int Serpentine(int index, int n)
+        private static int Serpentine(int index, int n)
         {
             int pos = index % n;
             return (index / n) % 2 == 0 ? pos + 1 : n - pos;
@@ -81,7 +81,7 @@ namespace AutoClassArithmetic
         protected static Func<StudentModel, float>[] ScoreMeasures()
         {
             Func<StudentModel, float>[] subjects = { s => s.SCORE1, s => s.SCORE2, s => s.SCORE3 };
-            return subjects.Take(Math.Min(Common.MAIN_COURSES, 3)).Concat(new Func<StudentModel, float>[] { s => s.SUMSCORE }).ToArray();
+            return subjects.Take(Common.MAIN_COURSES).Concat(new Func<StudentModel, float>[] { s => s.SUMSCORE }).ToArray();
         }
 
         //交换不同班的两名同性别学生，只要能缩小各项班级平均分的极差之和就交换，直到不能再缩小
@@ -148,7 +148,7 @@ namespace AutoClassArithmetic
         }
 
         //各项班级平均分的极差（最高减最低）之和
-        protected static double Spread(double[,] sums, int[] counts)
+        private static double Spread(double[,] sums, int[] counts)
         {
             double spread = 0;
             for (int k = 0; k < sums.GetLength(1); k++)

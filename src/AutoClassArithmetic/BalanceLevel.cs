@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -25,7 +24,7 @@ namespace AutoClassArithmetic
 
         private static int Points(StudentModel stu)
         {
-            return new string[] { stu.LEVEL1, stu.LEVEL2, stu.LEVEL3 }.Take(Math.Min(Common.MAIN_COURSES, 3))
+            return new string[] { stu.LEVEL1, stu.LEVEL2, stu.LEVEL3 }.Take(Common.MAIN_COURSES)
                 .Sum(level => level == "A" ? 4 : level == "B" ? 3 : level == "C" ? 2 : level == "D" ? 1 : 0);
         }
     }
