@@ -44,6 +44,7 @@ namespace AutoClass
             {
                 MessageBox.Show("系统文件丢失，程序运行失败！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 Application.Exit();
+                return;
             }
             axShockwaveFlash.Movie = Application.StartupPath + @"\MyFlash.swf";
             axShockwaveFlash.Play();
@@ -512,7 +513,7 @@ namespace AutoClass
         {
             // Both branches archive in the same way; dal.IsAutoClass only decides which warning is
             // shown. The row is updated in place rather than by reloading the list.
-            if (!dal.IsAutoClass())
+            if (!dal.IsAutoClass(int.Parse(lvSet.SelectedItems[0].SubItems[0].Text)))
             {
                 if (Common.ShowMessage(2, 1, "该记录还未进行过分班，是否归档？") == DialogResult.OK)
                 {

@@ -136,10 +136,10 @@ namespace AutoClassLibrary
             }
         }
 
-        //当前分班是否已分班
-        public bool IsAutoClass()
+        //指定分班是否已分班
+        public bool IsAutoClass(int flag)
         {
-            return Convert.ToInt32(Query("SELECT COUNT(*) FROM STUDENT WHERE FLAG = @p0 AND CLASSNO IS NOT NULL", Common.MAIN_FLAG).Rows[0][0]) > 0;
+            return Convert.ToInt32(Query("SELECT COUNT(*) FROM STUDENT WHERE FLAG = @p0 AND CLASSNO IS NOT NULL", flag).Rows[0][0]) > 0;
         }
         #endregion
 

@@ -141,7 +141,7 @@ namespace AutoClass.Tests
             bool divided = true;
             Assert.Equal(new[] { "班级数少于2或小班人数不少于学生总数，无法分出小班！" }, Modal(() => divided = new BalanceMini(ref pb, ref lv).Run()));
             Assert.False(divided);
-            Assert.False(dal.IsAutoClass());
+            Assert.False(dal.IsAutoClass(Common.MAIN_FLAG));
         }
 
         [Fact]
