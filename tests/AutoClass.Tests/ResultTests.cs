@@ -26,11 +26,17 @@ namespace AutoClass.Tests
             return new StudentModel { STUID = id, STUXB = girl, SCORE1 = score1, SCORE2 = score2, SUMSCORE = score1 + score2, LEVEL1 = level1 };
         }
 
-        /// <summary>The rows of the stand-in viewer's grid, each as its cells joined by '|'.</summary>
-        private static string[] Rows(Control viewer)
+        /// <summary>The rows of the grid, each as its cells joined by '|'.</summary>
+        private static string[] Rows(DataGridView grid)
         {
-            return viewer.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+            return grid.Rows.Cast<DataGridViewRow>()
                 .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
+        }
+
+        /// <summary>The grid that the stand-in viewer of the form shows.</summary>
+        private static DataGridView Grid(Form form, string viewer)
+        {
+            return Find<Control>(form, viewer).Controls.OfType<DataGridView>().Single();
         }
 
         [Fact]
@@ -75,7 +81,7 @@ namespace AutoClass.Tests
             MainForm main = OpenMain();
 
             string[] table = null;
-            Modal(() => Click(main, "lbStatTable_Click"), form => { table = Rows(Find<Control>(form, "rpvTable")); form.Close(); });
+            Modal(() => Click(main, "lbStatTable_Click"), form => { table = Rows(Grid(form, "rpvTable")); form.Close(); });
             Assert.Equal(firstRow, table[0]);
 
             string[] chart = null, bands = new string[0];
@@ -84,11 +90,11 @@ namespace AutoClass.Tests
             {
                 TabControl tabsControl = Find<TabControl>(form, "tcStat");
                 pages = tabsControl.TabPages.Count;
-                chart = Rows(Find<Control>(form, "rpvAvg"));
+                chart = Rows(Grid(form, "rpvAvg"));
                 if (pages > 1)
                 {
                     tabsControl.SelectedIndex = 1;
-                    bands = Rows(Find<Control>(form, "rvStuCount"));
+                    bands = Rows(Grid(form, "rvStuCount"));
                 }
                 form.Close();
             });
@@ -118,8 +124,7 @@ namespace AutoClass.Tests
             string[] list = null;
             Modal(() => Click(main, "lbList_Click"), form =>
             {
-                list = Find<DataGridView>(form, "dgvStudent").Rows.Cast<DataGridViewRow>()
-                    .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
+                list = Rows(Find<DataGridView>(form, "dgvStudent"));
                 form.Close();
             });
             Assert.Equal(new[] { "1|0101|11|11|男|80", "1|0102|12|12|女|90", "2|0201|21|21|男|60", "2|0202|22|22|女|70", "2|0203|23|23|女|50" }, list);
