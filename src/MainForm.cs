@@ -404,7 +404,7 @@ namespace AutoClass
 
         private void lbStuNo_Click(object sender, EventArgs e)
         {
-            AutoSutdentNo();
+            AutoStudentNo();
         }
 
         private void lbStuNo_MouseLeave(object sender, EventArgs e)
@@ -1098,7 +1098,7 @@ namespace AutoClass
             lbClewStep3.Text = "提示信息：准备分班";
         }
 
-        private void AutoSutdentNo()
+        private void AutoStudentNo()
         {
             // The bar stays visible while dal.AutoStudentNo advances it. Afterwards it is reset,
             // so the next run starts from empty.
