@@ -40,7 +40,7 @@ namespace AutoClass
             SetForms(1);
 
             //播放flash
-            if (!File.Exists(Application.StartupPath.ToString() + @"\MyFlash.swf"))
+            if (!File.Exists(Application.StartupPath + @"\MyFlash.swf"))
             {
                 MessageBox.Show("系统文件丢失，程序运行失败！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 Application.Exit();
